@@ -63,8 +63,7 @@ namespace Taobaoke
             if (!response.IsError)
             {
                 key = ("This ban will last for 1 more seconds");
-                // Promotions may be null when the item has none, which would throw here.
-                return response.Promotions.PromotionInItem;
+                return response.Promotions == null ? new List<PromotionInItem>() : response.Promotions.PromotionInItem;
             }
             else
             {

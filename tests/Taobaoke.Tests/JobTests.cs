@@ -46,6 +46,8 @@ namespace Taobaoke.Tests
             string key = "";
             promotion.Item_id = 3002;
             Assert.Equal(new string[] { "239.20", "209.30" }, promotion.Excute(ref key).ConvertAll(item => item.ItemPromoPrice));
+            promotion.Item_id = 3003;
+            Assert.Empty(promotion.Excute(ref key));
             promotion.Item_id = 9;
             Assert.Null(promotion.Excute(ref key));
             Assert.Equal("item 9 does not exist", promotion.ErrorInfo);
