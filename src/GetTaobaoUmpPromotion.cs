@@ -62,7 +62,7 @@ namespace Taobaoke
 
             if (!response.IsError)
             {
-                key = ("This ban will last for 1 more seconds");
+                key = "This ban will last for 1 more seconds";
                 return response.Promotions == null ? new List<PromotionInItem>() : response.Promotions.PromotionInItem;
             }
             else
